@@ -33,4 +33,41 @@ public class GameTests
         }
         Assert.Equal(4, shell.walksound.plays);
     }
+
+    [Fact]
+    public void DeleteReloadsMain()
+    {
+        Press(Shell(), KeyCode.Delete, 1);
+        Assert.Equal("Main", SceneManager.asked);
+    }
+
+    [Fact]
+    public void FiftyFromOriginLoadsErrorAndStops()
+    {
+        var shell = Shell();
+        shell.grid = 50;
+        Press(shell, KeyCode.D);
+        Assert.Equal("Error", SceneManager.asked);
+        Press(shell, KeyCode.A);
+        Assert.Equal(new Vector3(50, 0), shell.transform.position);
+    }
+
+    [Fact]
+    public void FlagSpotLoadsFlag()
+    {
+        var shell = Shell();
+        shell.transform.position = new(65535, 65535);
+        Press(shell, null, 1);
+        Assert.Equal("Flag", SceneManager.asked);
+    }
+
+    [Fact]
+    public void EscapeQuitsFromError()
+    {
+        var error = Player.Load("Error");
+        Press(error, KeyCode.W, 1);
+        Assert.False(Application.quit);
+        Press(error, KeyCode.Escape, 1);
+        Assert.True(Application.quit);
+    }
 }
