@@ -96,14 +96,12 @@ public class Shellmove : MonoBehaviour
     private double Len(Vector3 pos) {
         float x = pos.x;
         float y = pos.y;
-        double r = Math.Sqrt(x*x + y*y);
-        return r;
+        return Math.Sqrt(x*x + y*y);
     }
 
     private double GenRand() {
         var rd = new System.Random();
-        double next = rd.NextDouble();
-        return next;
+        return rd.NextDouble();
     }
 
 }
