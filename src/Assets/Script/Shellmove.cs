@@ -25,7 +25,7 @@ public class Shellmove : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Vector3 pos = this.gameObject.transform.position;
+        Vector3 pos = transform.position;
         if (Input.GetKey(KeyCode.Delete)) {
             SceneManager.LoadScene("Main");
         }
