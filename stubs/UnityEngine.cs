@@ -18,8 +18,6 @@ namespace UnityEngine
 
     public class Transform { public Vector3 position; }
 
-    public class GameObject { public Transform transform = new(); }
-
     public class Renderer { }
 
     public class AudioSource { public int plays; public void Play() => plays++; }
@@ -37,8 +35,7 @@ namespace UnityEngine
 
     public class MonoBehaviour
     {
-        public GameObject gameObject = new();
-        public Transform transform => gameObject.transform;
+        public Transform transform = new();
         List<IEnumerator> running = new();
         bool started;
 
